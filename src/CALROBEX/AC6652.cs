@@ -35,6 +35,14 @@ namespace CALROBEX
 			//
 			InitializeComponent();
 		}
+		/// <summary>
+		/// 应用程序的主入口点。
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new AC6652());
+		}
 		private void AC6652_Load(object sender, System.EventArgs e)
 		{
 			//打开设备返回对应的句柄
