@@ -24,7 +24,7 @@ namespace CALROBEX.Tests
 		}
 
 		[Fact]
-		public void DO0WritesItsBoxToOutput0()
+		public void DO0WritesItsBoxToOutput0AndDisposingReleasesTheCard()
 		{
 			using(AC6652 form = new AC6652())
 			{
@@ -32,6 +32,10 @@ namespace CALROBEX.Tests
 				Write(form, "DO0", "textBox_DO0", "12");
 				WaitForLabel(form, "DI0", "12");
 			}
+			// Disposing the panel closes the card, so that it can be opened again.
+			nint hDevice = dlm.AC6652dlm.AC6652_OpenDevice(0);
+			Assert.NotEqual((nint)(-1), hDevice);
+			dlm.AC6652dlm.AC6652_CloseDevice(hDevice);
 		}
 
 		[Fact]

@@ -102,6 +102,11 @@ namespace CALROBEX
 					components.Dispose();
 				}
 			}
+			if(hDevice != 0)
+			{
+				dlm.AC6652dlm.AC6652_CloseDevice(hDevice);
+				hDevice = 0;
+			}
 			base.Dispose( disposing );
 		}
 
