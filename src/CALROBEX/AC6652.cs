@@ -56,14 +56,8 @@ namespace CALROBEX
 		{
 			DI0.Text="0";
 			DI1.Text="0";
-			int Retval0=0;
-			int Retval1=0;
-			Retval0=dlm.AC6652dlm.AC6652_DI(hDevice,0);
-			string strAmp0=System.Convert.ToString(Retval0);
-			DI0.Text = strAmp0;	
-			Retval1=dlm.AC6652dlm.AC6652_DI(hDevice,1);
-			string strAmp1=System.Convert.ToString(Retval1);
-			DI1.Text = strAmp1;	
+			DI0.Text = System.Convert.ToString(dlm.AC6652dlm.AC6652_DI(hDevice,0));
+			DI1.Text = System.Convert.ToString(dlm.AC6652dlm.AC6652_DI(hDevice,1));
 		} 
 
 		private void DO1_Click(object sender, System.EventArgs e)
