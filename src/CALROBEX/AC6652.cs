@@ -62,27 +62,27 @@ namespace CALROBEX
 
 		private void DO1_Click(object sender, System.EventArgs e)
 		{
-			string strReAmp = textBox_DO1.Text;
-			int nRetVal;
+			string strIodata = textBox_DO1.Text;
+			int nIodata;
 			// An empty box writes 0; other text must parse as an Int32, or Convert.ToInt32 throws
 			// before the output is written.
-			if(strReAmp=="")
-				nRetVal=0;
+			if(strIodata=="")
+				nIodata=0;
 			else
-				nRetVal=System.Convert.ToInt32(strReAmp);//把字符强制转换为整型  
-			dlm.AC6652dlm.AC6652_DO(hDevice,1,nRetVal);
+				nIodata=System.Convert.ToInt32(strIodata);//把字符强制转换为整型  
+			dlm.AC6652dlm.AC6652_DO(hDevice,1,nIodata);
 		}
 
 		private void DO0_Click(object sender, System.EventArgs e)
 		{
-			string strReAmp = textBox_DO0.Text;
-			int nRetVal;
+			string strIodata = textBox_DO0.Text;
+			int nIodata;
 			// Same parsing rule as DO1_Click.
-			if(strReAmp=="")
-				nRetVal=0;
+			if(strIodata=="")
+				nIodata=0;
 			else
-				nRetVal=System.Convert.ToInt32(strReAmp);//把字符强制转换为整型  
-			dlm.AC6652dlm.AC6652_DO(hDevice,0,nRetVal);
+				nIodata=System.Convert.ToInt32(strIodata);//把字符强制转换为整型  
+			dlm.AC6652dlm.AC6652_DO(hDevice,0,nIodata);
 		}
 		/// <summary>
 		/// 清理所有正在使用的资源。
